@@ -200,6 +200,11 @@ namespace zxFactory
                 MessageBox.Show("【单位】均不能为空，请先读取", "提示");
                 return;
             }
+            if (!float.TryParse(k_18b20.Text, out _))
+            {
+                MessageBox.Show("【k值】须为数字", "提示");
+                return;
+            }
             updateButtonState(false);
             labelState.Text = "正在写入...";
             labelState.ForeColor = Color.Black;
@@ -211,8 +216,7 @@ namespace zxFactory
             Array.Copy(data, rec.sn, data.Length);
             rec.sensorType = (byte)SENSOR_TYPE.SENSOR_TYPE_18B20;
             rec.unit = (byte)unit_18b20.SelectedIndex;
-            // float.Parse uses the current culture and throws on an empty box, so k must hold a
-            // number before writing.
+            // float.Parse uses the current culture; k was checked above to parse the same way.
             rec.k = float.Parse(k_18b20.Text);
 
             int len = mMainObj.mCommu.COMMU_StructToBytes(rec, ref buf);
@@ -260,6 +264,12 @@ namespace zxFactory
                 MessageBox.Show("【单位】均不能为空，请先读取", "提示");
                 return;
             }
+            if (!float.TryParse(f0_2431.Text, out _) || !float.TryParse(a_2431.Text, out _)
+                || !float.TryParse(b_2431.Text, out _) || !float.TryParse(c_2431.Text, out _))
+            {
+                MessageBox.Show("【初频】【a值】【b值】【c值】均须为数字", "提示");
+                return;
+            }
             updateButtonState(false);
             labelState.Text = "正在写入...";
             labelState.ForeColor = Color.Black;
@@ -269,8 +279,7 @@ namespace zxFactory
             Array.Copy(data, rec.sn, data.Length);
             rec.sensorType = (byte)SENSOR_TYPE.SENSOR_TYPE_2431;
             rec.unit = (byte)unit_2431.SelectedIndex;
-            // Each of the four factors must parse as a float, or the write aborts with an
-            // exception after the buttons were disabled.
+            // Each of the four factors was checked above to parse as a float.
             rec.f0 = float.Parse(f0_2431.Text);
             rec.a = float.Parse(a_2431.Text);
             rec.b = float.Parse(b_2431.Text);

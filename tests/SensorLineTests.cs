@@ -48,6 +48,21 @@ namespace zxFactory.Tests
             return Find<Label>("labelState").Text;
         }
 
+        /// <summary>
+        /// Clicks a button that shows a message box, and closes the box; true when the page's
+        /// buttons and the port button are enabled afterwards.
+        /// </summary>
+        public bool ClickPastMessage(string button)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f != main) { f.Close(); break; } };
+                timer.Start();
+                Click(button);
+            }
+            return Find<Button>("btnRead").Enabled && Find<Button>(button).Enabled && main.btnComOpen.Enabled;
+        }
+
         public void Dispose()
         {
             main.Dispose();
@@ -106,6 +121,8 @@ namespace zxFactory.Tests
             {
                 line.Click("btnRead");
                 line.Find<ComboBox>("unit_18b20").SelectedIndex = 5;
+                line.Find<TextBox>("k_18b20").Text = "";
+                Assert.True(line.ClickPastMessage("btnWrite18b20"));
                 line.Find<TextBox>("k_18b20").Text = "2.25";
                 Assert.Equal("写入成功", line.Click("btnWrite18b20"));
                 Assert.Equal("读取成功", line.Click("btnRead"));
@@ -124,6 +141,8 @@ namespace zxFactory.Tests
                 line.Find<TextBox>("f0_2431").Text = "1600.5";
                 line.Find<TextBox>("a_2431").Text = "4.5";
                 line.Find<TextBox>("b_2431").Text = "5.5";
+                line.Find<TextBox>("c_2431").Text = "";
+                Assert.True(line.ClickPastMessage("btnWrite2431"));
                 line.Find<TextBox>("c_2431").Text = "6.5";
                 Assert.Equal("写入成功", line.Click("btnWrite2431"));
                 Assert.Equal("读取成功", line.Click("btnRead"));
