@@ -59,7 +59,7 @@ namespace zxFactory
         private void unit_18b20_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (unit_18b20.SelectedIndex != -1)
-                k_index.Text = mKindexStr[(int)unit_18b20.SelectedIndex];
+                k_index.Text = mKindexStr[unit_18b20.SelectedIndex];
             else
                 k_index.Text = "";
         }
@@ -68,9 +68,9 @@ namespace zxFactory
         {
             if (unit_2431.SelectedIndex != -1)
             {
-                a_index.Text = mKindexStr[(int)unit_2431.SelectedIndex];
-                b_index.Text = mKindexStr[(int)unit_2431.SelectedIndex];
-                c_index.Text = mKindexStr[(int)unit_2431.SelectedIndex];
+                a_index.Text = mKindexStr[unit_2431.SelectedIndex];
+                b_index.Text = mKindexStr[unit_2431.SelectedIndex];
+                c_index.Text = mKindexStr[unit_2431.SelectedIndex];
             }
             else
             {

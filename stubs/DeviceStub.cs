@@ -35,7 +35,7 @@ namespace zxFactory
             while (true)
             {
                 ReadFull(port, pkt, 0, Commu.COMMU_HEADER_LEN);
-                int length = Math.Min((int)BitConverter.ToUInt16(pkt, 8), pkt.Length - Commu.COMMU_HEADER_LEN);
+                int length = Math.Min(BitConverter.ToUInt16(pkt, 8), pkt.Length - Commu.COMMU_HEADER_LEN);
                 ReadFull(port, pkt, Commu.COMMU_HEADER_LEN, length);
                 if (Commu.COMMU_Crc16(pkt, 2, Commu.COMMU_HEADER_LEN - 2 + length) != BitConverter.ToUInt16(pkt, 0))
                 {
