@@ -38,9 +38,9 @@ namespace zxFactory
         {
             TextBox t = (TextBox)sender;
 
-            // Only digits, backspace (char 8) and '.' get through. Pasting is blocked by
+            // Only digits, backspace and '.' get through. Pasting is blocked by
             // ShortcutsEnabled = false in the designer.
-            if ((!char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)8) && e.KeyChar != '.')
+            if ((!char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)Keys.Back) && e.KeyChar != '.')
             {
                 e.Handled = true;
             }

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace zxFactory
 {
     public enum packetType_en
